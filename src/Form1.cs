@@ -1080,6 +1080,8 @@ namespace PF_Comparer
                 CheckBox4.Checked = false;
             TextBox1.Text = Conversions.ToString(trima);
             TextBox2.Text = Conversions.ToString(trimb);
+            TextBox3.Text = Conversions.ToString(resolutiona);
+            TextBox4.Text = Conversions.ToString(resolutionb);
             ComboBox2.SelectedItem = passes;
             ComboBox1.SelectedItem = resizef;
         }
