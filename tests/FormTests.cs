@@ -23,6 +23,63 @@ namespace PF_Comparer.Tests
 			Directory.Delete(work, true);
 		}
 
+		static readonly string[] Defaults = { @"C:\dg\DGDecode.dll", @"C:\dg\DGIndex.exe", "0", "0", "100", "1", "0", "0", "BicubicResize", "720", "576", "1" };
+
+		// Writes compare.txt and opens a new main window with it, as a start of the program does.
+		static Form1 Start(string[] settings)
+		{
+			File.WriteAllLines(Path.Combine(Dir, "compare.txt"), settings);
+			return Reopen();
+		}
+
+		static Form1 Reopen()
+		{
+			MyProject.Forms.Form1.Dispose();
+			Form1 form = MyProject.Forms.Form1;
+			form.Show();
+			return form;
+		}
+
+		string NewFile(string name)
+		{
+			string path = Path.Combine(work, name);
+			File.WriteAllText(path, "");
+			return path;
+		}
+
+		// Presses the accept button ("Open" or "Save") of the file dialog that the click shows, with the given file chosen.
+		static void Choose(FileDialog dialog, string path, Button button)
+		{
+			dialog.FileName = path;
+			using (Timer timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += (s, e) =>
+				{
+					foreach (Form open in Application.OpenForms)
+						if (open.AcceptButton != null && open.Visible)
+						{
+							timer.Stop();
+							open.AcceptButton.PerformClick();
+							return;
+						}
+				};
+				timer.Start();
+				button.PerformClick();
+			}
+		}
+
+		// Chooses an MPEG file, whose index batch the program then starts: Windows' command processor runs it, Mono's Shell can't.
+		static void ChooseMpeg(FileDialog dialog, string path, Button button)
+		{
+			Assert.IsType<FileNotFoundException>(Record.Exception(() => Choose(dialog, path, button)));
+		}
+
+		static string[] Compare(Form1 form)
+		{
+			form.Button4.PerformClick();
+			return File.ReadAllLines(Path.Combine(Dir, "compare.avs"));
+		}
+
 		[Fact]
 		public void StartOpensForm1WithTheSavedSettings()
 		{
@@ -48,6 +105,158 @@ namespace PF_Comparer.Tests
 			}
 			Assert.Same(form, main);
 			Assert.Equal(new[] { @"C:\dg\DGDecode.dll", @"C:\dg\DGIndex.exe", "10", "200", "3", "LanczosResize", "640", "480", "True" }, shown);
+		}
+
+		[Fact]
+		public void OpenSourceMpegIndexesItIntoATemporaryD2v()
+		{
+			Form1 form = Start(Defaults);
+			string source = NewFile("source.m2v");
+			ChooseMpeg(form.OpenFileDialog1, source, form.Button1);
+			Assert.Equal(source, form.Button1.Text);
+			Assert.Equal(new[] { @"C:\dg\DGIndex.exe -IF=[" + source + "] -OF=[" + Dir + @"\temp_d2v_file_1] -exit" },
+				File.ReadAllLines(Path.Combine(Dir, "source_MPEG_to_d2v.bat")));
+			Assert.StartsWith(@"source = MPEG2Source(""temp_d2v_file_1.d2v"").", Compare(form)[3]);
+		}
+
+		[Fact]
+		public void OpenEncodedMpegIndexesItIntoATemporaryD2v()
+		{
+			Form1 form = Start(Defaults);
+			string encoded = NewFile("encoded.mpg");
+			ChooseMpeg(form.OpenFileDialog2, encoded, form.Button2);
+			Assert.Equal(encoded, form.Button2.Text);
+			Assert.Equal(new[] { @"C:\dg\DGIndex.exe -IF=[" + encoded + "] -OF=[" + Dir + @"\temp_d2v_file_2] -exit" },
+				File.ReadAllLines(Path.Combine(Dir, "encoded_MPEG_to_d2v.bat")));
+			Assert.StartsWith(@"encoded = MPEG2Source(""temp_d2v_file_2.d2v"").", Compare(form)[4]);
+		}
+
+		[Fact]
+		public void SaveLogFileNamesTheLogThatCompareWrites()
+		{
+			Form1 form = Start(Defaults);
+			Assert.Equal(@"SSIM(source,encoded,""" + Dir + @"\PFcompare_logfile.csv"",""" + Dir + @"\PFcompare_logfile.txt"",lumimask=false)", Compare(form)[5]);
+			string log = Path.Combine(work, "run.txt");
+			Choose(form.SaveFileDialog1, log, form.Button3);
+			Assert.Equal(log, form.Button3.Text);
+			Assert.Equal(@"SSIM(source,encoded,""" + Path.Combine(work, "run.csv") + @""",""" + log + @""",lumimask=false)", Compare(form)[5]);
+		}
+
+		[Fact]
+		public void CompareWritesTheSsimScriptWithTheSettingsAndStartsThePlayer()
+		{
+			Form1 form = Start(Defaults);
+			string source = NewFile("source.avi"), encoded = NewFile("encoded.avs"), log = Path.Combine(work, "log.txt");
+			Choose(form.OpenFileDialog1, source, form.Button1);
+			Choose(form.OpenFileDialog2, encoded, form.Button2);
+			Choose(form.SaveFileDialog1, log, form.Button3);
+			form.CheckBox1.Checked = form.CheckBox3.Checked = form.CheckBox4.Checked = true;
+			form.TextBox1.Text = "10";
+			form.TextBox2.Text = "200";
+			form.ComboBox2.Text = "2";
+			form.ComboBox1.Text = "LanczosResize";
+			form.TextBox3.Text = "640";
+			form.TextBox4.Text = "480";
+			Assert.Equal(new[] {
+				@"LoadPlugIn(""SSIM.dll"")",
+				@"LoadPlugin(""C:\dg\DGDecode.dll"")",
+				"",
+				@"source = DirectShowSource(""" + source + @""").ConvertToYV12().trim(10,200).loop(2).LanczosResize(640,480)",
+				@"encoded = AVISource(""" + encoded + @""", false).ConvertToYV12().trim(10,200).loop(2).LanczosResize(640,480)",
+				@"SSIM(source,encoded,""" + Path.Combine(work, "log.csv") + @""",""" + log + @""",lumimask=false)" }, Compare(form));
+			Assert.Equal(Dir + @"\compare.avs", form.AxWindowsMediaPlayer1.URL);
+			Assert.Equal(@"Press ""Get Result"" ...", form.Label2.Text);
+			Assert.True(form.Timer1.Enabled);
+		}
+
+		[Fact]
+		public void CompareWritesThePsnrScriptWithoutTheUntickedSettings()
+		{
+			Form1 form = Start(Defaults);
+			string source = NewFile("source.d2v"), encoded = NewFile("encoded.avi"), log = Path.Combine(work, "log.txt");
+			Choose(form.OpenFileDialog1, source, form.Button1);
+			Choose(form.OpenFileDialog2, encoded, form.Button2);
+			Choose(form.SaveFileDialog1, log, form.Button3);
+			form.RadioButton2.Checked = true;
+			Assert.Equal(new[] {
+				@"LoadPlugin(""C:\dg\DGDecode.dll"")",
+				"",
+				@"source = MPEG2Source(""" + source + @""").ConvertToYUY2().trim(0,0).loop(1) ",
+				@"encoded = DirectShowSource(""" + encoded + @""").ConvertToYUY2().trim(0,0).loop(1) ",
+				@"compare(encoded,source,"""",""" + log + @""")" }, Compare(form));
+		}
+
+		[Fact]
+		public void GetResultShowsTheSsimScoreFromTheLog()
+		{
+			Form1 form = Start(Defaults);
+			Compare(form);
+			File.WriteAllLines(Path.Combine(Dir, "PFcompare_logfile.txt"), new[] { "SSIM per frame", "Average SSIM: 0.9731", "0: 0.9699" });
+			form.Button9.PerformClick();
+			Assert.Equal("0.9731", form.Label2.Text);
+			Assert.Equal(Dir + @"\PF.jpg", form.AxWindowsMediaPlayer1.URL);
+		}
+
+		[Fact]
+		public void GetResultShowsThePsnrScoreFromTheOverallLineOrNothing()
+		{
+			Form1 form = Start(Defaults);
+			string log = Path.Combine(work, "psnr.txt");
+			Choose(form.SaveFileDialog1, log, form.Button3);
+			form.RadioButton2.Checked = true;
+			Compare(form);
+			File.WriteAllLines(log, new[] { "Frame  PSNR", "0  40.1020", "           Overall PSNR:    41.2031", "Overall: end" });
+			form.Button9.PerformClick();
+			Assert.Equal(" 41.2031", form.Label2.Text);
+			File.WriteAllLines(log, new[] { "Frame  PSNR", "0  40.1020" });
+			form.Button9.PerformClick();
+			Assert.Equal("", form.Label2.Text);
+		}
+
+		[Fact]
+		public void SaveKeepsTheSettingsForTheNextStart()
+		{
+			Form1 form = Start(Defaults);
+			form.dgindexpath = @"D:\DGIndex.exe";
+			form.CheckBox3.Checked = form.CheckBox4.Checked = true;
+			form.ComboBox2.SelectedItem = "3";
+			form.ComboBox1.SelectedItem = "BilinearResize";
+			form.TextBox3.Text = "1280";
+			form.TextBox4.Text = "720";
+			form.RadioButton2.Checked = true;
+			form.Button7.PerformClick();
+			form = Reopen();
+			Assert.Equal(new[] { @"C:\dg\DGDecode.dll", @"D:\DGIndex.exe", "3", "BilinearResize", "1280", "720" },
+				new[] { form.dgdecodepath, form.dgindexpath, form.ComboBox2.Text, form.ComboBox1.Text, form.TextBox3.Text, form.TextBox4.Text });
+			Assert.True(form.CheckBox3.Checked && form.CheckBox4.Checked && form.RadioButton2.Checked && !form.CheckBox1.Checked);
+		}
+
+		[Fact]
+		public void ResetPutsTheDesignersValuesBack()
+		{
+			Form1 form = Start(new[] { "", "", "1", "10", "200", "3", "1", "1", "LanczosResize", "640", "480", "2" });
+			form.Button8.PerformClick();
+			Assert.False(form.CheckBox1.Checked || form.CheckBox3.Checked || form.CheckBox4.Checked);
+			Assert.Equal(new[] { "0", "100", "1", "BicubicResize", "720", "576" },
+				new[] { form.TextBox1.Text, form.TextBox2.Text, form.ComboBox2.Text, form.ComboBox1.Text, form.TextBox3.Text, form.TextBox4.Text });
+		}
+
+		[Fact]
+		public void SetPathHandsTheChosenToolsToTheMainWindow()
+		{
+			Form1 form = Start(Defaults);
+			form.Button6.PerformClick();
+			Form2 paths = MyProject.Forms.Form2;
+			Assert.True(paths.Visible);
+			Assert.Equal(new[] { @"C:\dg\DGIndex.exe", @"C:\dg\DGDecode.dll" }, new[] { paths.TextBox1.Text, paths.TextBox2.Text });
+			string index = NewFile("DGIndex.exe"), decode = NewFile("DGDecode.dll");
+			Choose(paths.OpenFileDialog1, index, paths.Button1);
+			Choose(paths.OpenFileDialog2, decode, paths.Button2);
+			Assert.Equal(new[] { index, decode }, new[] { form.dgindexpath, form.dgdecodepath });
+			paths.Button3.PerformClick();
+			Assert.False(paths.Visible);
+			Assert.Same(paths, MyProject.Forms.Form2);
+			paths.Dispose();
 		}
 	}
 }
