@@ -68,10 +68,11 @@ namespace PF_Comparer.Tests
 			}
 		}
 
-		// Chooses an MPEG file, whose index batch the program then starts: Windows' command processor runs it, Mono's Shell can't.
-		static void ChooseMpeg(FileDialog dialog, string path, Button button)
+		static void ChooseFiles(Form1 form, string source, string encoded, string log)
 		{
-			Assert.IsType<FileNotFoundException>(Record.Exception(() => Choose(dialog, path, button)));
+			Choose(form.OpenFileDialog1, source, form.Button1);
+			Choose(form.OpenFileDialog2, encoded, form.Button2);
+			Choose(form.SaveFileDialog1, log, form.Button3);
 		}
 
 		static string[] Compare(Form1 form)
@@ -107,28 +108,22 @@ namespace PF_Comparer.Tests
 			Assert.Equal(new[] { @"C:\dg\DGDecode.dll", @"C:\dg\DGIndex.exe", "10", "200", "3", "LanczosResize", "640", "480", "True" }, shown);
 		}
 
-		[Fact]
-		public void OpenSourceMpegIndexesItIntoATemporaryD2v()
+		// Open Source-File and Open Encoded-File: an MPEG file is indexed by DGIndex into the temporary .d2v that Compare imports.
+		// Windows runs the index batch through its command processor; Mono's Shell can't start it and reports File not found.
+		[Theory]
+		[InlineData("source.m2v", "source_MPEG_to_d2v.bat", "temp_d2v_file_1", @"source = MPEG2Source(""temp_d2v_file_1.d2v"").")]
+		[InlineData("encoded.mpg", "encoded_MPEG_to_d2v.bat", "temp_d2v_file_2", @"encoded = MPEG2Source(""temp_d2v_file_2.d2v"").")]
+		public void OpenMpegIndexesItIntoATemporaryD2v(string name, string batch, string d2v, string import)
 		{
 			Form1 form = Start(Defaults);
-			string source = NewFile("source.m2v");
-			ChooseMpeg(form.OpenFileDialog1, source, form.Button1);
-			Assert.Equal(source, form.Button1.Text);
-			Assert.Equal(new[] { @"C:\dg\DGIndex.exe -IF=[" + source + "] -OF=[" + Dir + @"\temp_d2v_file_1] -exit" },
-				File.ReadAllLines(Path.Combine(Dir, "source_MPEG_to_d2v.bat")));
-			Assert.StartsWith(@"source = MPEG2Source(""temp_d2v_file_1.d2v"").", Compare(form)[3]);
-		}
-
-		[Fact]
-		public void OpenEncodedMpegIndexesItIntoATemporaryD2v()
-		{
-			Form1 form = Start(Defaults);
-			string encoded = NewFile("encoded.mpg");
-			ChooseMpeg(form.OpenFileDialog2, encoded, form.Button2);
-			Assert.Equal(encoded, form.Button2.Text);
-			Assert.Equal(new[] { @"C:\dg\DGIndex.exe -IF=[" + encoded + "] -OF=[" + Dir + @"\temp_d2v_file_2] -exit" },
-				File.ReadAllLines(Path.Combine(Dir, "encoded_MPEG_to_d2v.bat")));
-			Assert.StartsWith(@"encoded = MPEG2Source(""temp_d2v_file_2.d2v"").", Compare(form)[4]);
+			bool source = name.StartsWith("source");
+			Button button = source ? form.Button1 : form.Button2;
+			string file = NewFile(name);
+			Assert.IsType<FileNotFoundException>(Record.Exception(() => Choose(source ? form.OpenFileDialog1 : form.OpenFileDialog2, file, button)));
+			Assert.Equal(file, button.Text);
+			Assert.Equal(new[] { @"C:\dg\DGIndex.exe -IF=[" + file + "] -OF=[" + Dir + @"\" + d2v + "] -exit" },
+				File.ReadAllLines(Path.Combine(Dir, batch)));
+			Assert.StartsWith(import, Compare(form)[source ? 3 : 4]);
 		}
 
 		[Fact]
@@ -147,9 +142,7 @@ namespace PF_Comparer.Tests
 		{
 			Form1 form = Start(Defaults);
 			string source = NewFile("source.avi"), encoded = NewFile("encoded.avs"), log = Path.Combine(work, "log.txt");
-			Choose(form.OpenFileDialog1, source, form.Button1);
-			Choose(form.OpenFileDialog2, encoded, form.Button2);
-			Choose(form.SaveFileDialog1, log, form.Button3);
+			ChooseFiles(form, source, encoded, log);
 			form.CheckBox1.Checked = form.CheckBox3.Checked = form.CheckBox4.Checked = true;
 			form.TextBox1.Text = "10";
 			form.TextBox2.Text = "200";
@@ -174,9 +167,7 @@ namespace PF_Comparer.Tests
 		{
 			Form1 form = Start(Defaults);
 			string source = NewFile("source.d2v"), encoded = NewFile("encoded.avi"), log = Path.Combine(work, "log.txt");
-			Choose(form.OpenFileDialog1, source, form.Button1);
-			Choose(form.OpenFileDialog2, encoded, form.Button2);
-			Choose(form.SaveFileDialog1, log, form.Button3);
+			ChooseFiles(form, source, encoded, log);
 			form.RadioButton2.Checked = true;
 			Assert.Equal(new[] {
 				@"LoadPlugin(""C:\dg\DGDecode.dll"")",
