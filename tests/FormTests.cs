@@ -24,6 +24,7 @@ namespace PF_Comparer.Tests
 		}
 
 		static readonly string[] Defaults = { @"C:\dg\DGDecode.dll", @"C:\dg\DGIndex.exe", "0", "0", "100", "1", "0", "0", "BicubicResize", "720", "576", "1" };
+		static readonly string[] Changed = { @"C:\dg\DGDecode.dll", @"C:\dg\DGIndex.exe", "1", "10", "200", "3", "1", "1", "LanczosResize", "640", "480", "2" };
 
 		// Writes compare.txt and opens a new main window with it, as a start of the program does.
 		static Form1 Start(string[] settings)
@@ -84,8 +85,7 @@ namespace PF_Comparer.Tests
 		[Fact]
 		public void StartOpensForm1WithTheSavedSettings()
 		{
-			File.WriteAllLines(Path.Combine(Dir, "compare.txt"), new[] { @"C:\dg\DGDecode.dll", @"C:\dg\DGIndex.exe",
-				"1", "10", "200", "3", "1", "1", "LanczosResize", "640", "480", "2" });
+			File.WriteAllLines(Path.Combine(Dir, "compare.txt"), Changed);
 			Form main = null;
 			Form1 form = null;
 			string[] shown = null;
@@ -225,7 +225,7 @@ namespace PF_Comparer.Tests
 		[Fact]
 		public void ResetPutsTheDesignersValuesBack()
 		{
-			Form1 form = Start(new[] { "", "", "1", "10", "200", "3", "1", "1", "LanczosResize", "640", "480", "2" });
+			Form1 form = Start(Changed);
 			form.Button8.PerformClick();
 			Assert.False(form.CheckBox1.Checked || form.CheckBox3.Checked || form.CheckBox4.Checked);
 			Assert.Equal(new[] { "0", "100", "1", "BicubicResize", "720", "576" },
