@@ -813,43 +813,43 @@ namespace PF_Comparer
             OpenFileDialog1.ShowDialog();
             Button1.Text = OpenFileDialog1.FileName;
             filesource = OpenFileDialog1.FileName;
-            if (OpenFileDialog1.FileName.EndsWith(".avi"))
+            if (OpenFileDialog1.FileName.EndsWith(".avi", StringComparison.OrdinalIgnoreCase))
             {
                 extsource = "DirectShowSource";
                 sourced2v = 0;
             }
 
-            if (OpenFileDialog1.FileName.EndsWith(".avs"))
+            if (OpenFileDialog1.FileName.EndsWith(".avs", StringComparison.OrdinalIgnoreCase))
             {
                 extsource = "AVISource";
                 sourced2v = 0;
             }
 
-            if (OpenFileDialog1.FileName.EndsWith(".d2v"))
+            if (OpenFileDialog1.FileName.EndsWith(".d2v", StringComparison.OrdinalIgnoreCase))
             {
                 extsource = "MPEG2Source";
                 sourced2v = 1;
             }
 
-            if (OpenFileDialog1.FileName.EndsWith(".m2v"))
+            if (OpenFileDialog1.FileName.EndsWith(".m2v", StringComparison.OrdinalIgnoreCase))
             {
                 extsource = "MPEG2Source";
                 sourced2v = 0;
             }
 
-            if (OpenFileDialog1.FileName.EndsWith(".mpv"))
+            if (OpenFileDialog1.FileName.EndsWith(".mpv", StringComparison.OrdinalIgnoreCase))
             {
                 extsource = "MPEG2Source";
                 sourced2v = 0;
             }
 
-            if (OpenFileDialog1.FileName.EndsWith(".mpg"))
+            if (OpenFileDialog1.FileName.EndsWith(".mpg", StringComparison.OrdinalIgnoreCase))
             {
                 extsource = "MPEG2Source";
                 sourced2v = 0;
             }
 
-            if (OpenFileDialog1.FileName.EndsWith(".m1v"))
+            if (OpenFileDialog1.FileName.EndsWith(".m1v", StringComparison.OrdinalIgnoreCase))
             {
                 extsource = "MPEG2Source";
                 sourced2v = 0;
@@ -858,10 +858,10 @@ namespace PF_Comparer
             if (Operators.CompareString(extsource, "MPEG2Source", false) == 0 & sourced2v == 0)
             {
                 objDateiMacher = new StreamWriter(PF_Comparer.My.MyProject.Application.Info.DirectoryPath + @"\source_MPEG_to_d2v.bat");
-                objDateiMacher.WriteLine(dgindexpath + " -IF=[" + BatchEscape(filesource) + @"] -OF=[" + PF_Comparer.My.MyProject.Application.Info.DirectoryPath + @"\temp_d2v_file_1] -exit");
+                objDateiMacher.WriteLine(@"""" + dgindexpath + @""" -IF=[" + BatchEscape(filesource) + @"] -OF=[" + PF_Comparer.My.MyProject.Application.Info.DirectoryPath + @"\temp_d2v_file_1] -exit");
                 objDateiMacher.Close();
                 filesource = "temp_d2v_file_1.d2v";
-                Interaction.Shell(PF_Comparer.My.MyProject.Application.Info.DirectoryPath + @"\source_MPEG_to_d2v.bat", AppWinStyle.NormalFocus);
+                Interaction.Shell(PF_Comparer.My.MyProject.Application.Info.DirectoryPath + @"\source_MPEG_to_d2v.bat", AppWinStyle.NormalFocus, true);
             }
 
             if (Operators.CompareString(extsource, "AVISource", false) == 0)
@@ -886,43 +886,43 @@ namespace PF_Comparer
             OpenFileDialog2.ShowDialog();
             Button2.Text = OpenFileDialog2.FileName;
             fileencoded = OpenFileDialog2.FileName;
-            if (OpenFileDialog2.FileName.EndsWith(".avi"))
+            if (OpenFileDialog2.FileName.EndsWith(".avi", StringComparison.OrdinalIgnoreCase))
             {
                 extencoded = "DirectShowSource";
                 encodedd2v = 0;
             }
 
-            if (OpenFileDialog2.FileName.EndsWith(".avs"))
+            if (OpenFileDialog2.FileName.EndsWith(".avs", StringComparison.OrdinalIgnoreCase))
             {
                 extencoded = "AVISource";
                 encodedd2v = 0;
             }
 
-            if (OpenFileDialog2.FileName.EndsWith(".d2v"))
+            if (OpenFileDialog2.FileName.EndsWith(".d2v", StringComparison.OrdinalIgnoreCase))
             {
                 extencoded = "MPEG2Source";
                 encodedd2v = 1;
             }
 
-            if (OpenFileDialog2.FileName.EndsWith(".m2v"))
+            if (OpenFileDialog2.FileName.EndsWith(".m2v", StringComparison.OrdinalIgnoreCase))
             {
                 extencoded = "MPEG2Source";
                 encodedd2v = 0;
             }
 
-            if (OpenFileDialog2.FileName.EndsWith(".mpv"))
+            if (OpenFileDialog2.FileName.EndsWith(".mpv", StringComparison.OrdinalIgnoreCase))
             {
                 extencoded = "MPEG2Source";
                 encodedd2v = 0;
             }
 
-            if (OpenFileDialog2.FileName.EndsWith(".mpg"))
+            if (OpenFileDialog2.FileName.EndsWith(".mpg", StringComparison.OrdinalIgnoreCase))
             {
                 extencoded = "MPEG2Source";
                 encodedd2v = 0;
             }
 
-            if (OpenFileDialog2.FileName.EndsWith(".m1v"))
+            if (OpenFileDialog2.FileName.EndsWith(".m1v", StringComparison.OrdinalIgnoreCase))
             {
                 extencoded = "MPEG2Source";
                 encodedd2v = 0;
@@ -931,10 +931,10 @@ namespace PF_Comparer
             if (Operators.CompareString(extencoded, "MPEG2Source", false) == 0 & encodedd2v == 0)
             {
                 objDateiMacher = new StreamWriter(PF_Comparer.My.MyProject.Application.Info.DirectoryPath + @"\encoded_MPEG_to_d2v.bat");
-                objDateiMacher.WriteLine(dgindexpath + " -IF=[" + BatchEscape(fileencoded) + @"] -OF=[" + PF_Comparer.My.MyProject.Application.Info.DirectoryPath + @"\temp_d2v_file_2] -exit");
+                objDateiMacher.WriteLine(@"""" + dgindexpath + @""" -IF=[" + BatchEscape(fileencoded) + @"] -OF=[" + PF_Comparer.My.MyProject.Application.Info.DirectoryPath + @"\temp_d2v_file_2] -exit");
                 objDateiMacher.Close();
                 fileencoded = "temp_d2v_file_2.d2v";
-                Interaction.Shell(PF_Comparer.My.MyProject.Application.Info.DirectoryPath + @"\encoded_MPEG_to_d2v.bat", AppWinStyle.NormalFocus);
+                Interaction.Shell(PF_Comparer.My.MyProject.Application.Info.DirectoryPath + @"\encoded_MPEG_to_d2v.bat", AppWinStyle.NormalFocus, true);
             }
 
             if (Operators.CompareString(extencoded, "AVISource", false) == 0)
@@ -980,7 +980,7 @@ namespace PF_Comparer
         /// </remarks>
         private void Button4_Click(object sender, EventArgs e)
         {
-            if (Button3.Text.EndsWith(".txt"))
+            if (Button3.Text.EndsWith(".txt", StringComparison.OrdinalIgnoreCase))
                 filesave = Button3.Text;
             else
                 filesave = PF_Comparer.My.MyProject.Application.Info.DirectoryPath + @"\PFcompare_logfile.txt";
@@ -1196,6 +1196,8 @@ namespace PF_Comparer
         {
             AxWindowsMediaPlayer1.URL = PF_Comparer.My.MyProject.Application.Info.DirectoryPath + @"\PF.jpg";
             AxWindowsMediaPlayer1.Ctlcontrols.play();
+            if (!File.Exists(filesave))
+                return;
             if (RadioButton1.Checked)
             {
                 objDateiLeser = new StreamReader(filesave);

@@ -113,15 +113,17 @@ namespace PF_Comparer.Tests
 		[Theory]
 		[InlineData("source.m2v", "source_MPEG_to_d2v.bat", "temp_d2v_file_1", @"source = MPEG2Source(""temp_d2v_file_1.d2v"").")]
 		[InlineData("encoded.mpg", "encoded_MPEG_to_d2v.bat", "temp_d2v_file_2", @"encoded = MPEG2Source(""temp_d2v_file_2.d2v"").")]
+		[InlineData("encoded.M1V", "encoded_MPEG_to_d2v.bat", "temp_d2v_file_2", @"encoded = MPEG2Source(""temp_d2v_file_2.d2v"").")]
 		public void OpenMpegIndexesItIntoATemporaryD2v(string name, string batch, string d2v, string import)
 		{
 			Form1 form = Start(Defaults);
+			form.dgindexpath = @"C:\Program Files\DGIndex.exe";
 			bool source = name.StartsWith("source");
 			Button button = source ? form.Button1 : form.Button2;
 			string file = NewFile(name);
 			Assert.IsType<FileNotFoundException>(Record.Exception(() => Choose(source ? form.OpenFileDialog1 : form.OpenFileDialog2, file, button)));
 			Assert.Equal(file, button.Text);
-			Assert.Equal(new[] { @"C:\dg\DGIndex.exe -IF=[" + file + "] -OF=[" + Dir + @"\" + d2v + "] -exit" },
+			Assert.Equal(new[] { @"""C:\Program Files\DGIndex.exe"" -IF=[" + file + "] -OF=[" + Dir + @"\" + d2v + "] -exit" },
 				File.ReadAllLines(Path.Combine(Dir, batch)));
 			Assert.StartsWith(import, Compare(form)[source ? 3 : 4]);
 		}
@@ -135,6 +137,9 @@ namespace PF_Comparer.Tests
 			Choose(form.SaveFileDialog1, log, form.Button3);
 			Assert.Equal(log, form.Button3.Text);
 			Assert.Equal(@"SSIM(source,encoded,""" + Path.Combine(work, "run.csv") + @""",""" + log + @""",lumimask=false)", Compare(form)[5]);
+			log = Path.Combine(work, "RUN.TXT");
+			Choose(form.SaveFileDialog1, log, form.Button3);
+			Assert.Equal(@"SSIM(source,encoded,""" + Path.Combine(work, "RUN.csv") + @""",""" + log + @""",lumimask=false)", Compare(form)[5]);
 		}
 
 		[Fact]
@@ -181,6 +186,8 @@ namespace PF_Comparer.Tests
 		public void GetResultShowsTheSsimScoreFromTheLog()
 		{
 			Form1 form = Start(Defaults);
+			form.Button9.PerformClick();
+			Assert.Equal("... press compare ...", form.Label2.Text);
 			Compare(form);
 			File.WriteAllLines(Path.Combine(Dir, "PFcompare_logfile.txt"), new[] { "SSIM per frame", "Average SSIM: 0.9731", "0: 0.9699" });
 			form.Button9.PerformClick();
@@ -196,6 +203,8 @@ namespace PF_Comparer.Tests
 			Choose(form.SaveFileDialog1, log, form.Button3);
 			form.RadioButton2.Checked = true;
 			Compare(form);
+			form.Button9.PerformClick();
+			Assert.Equal(@"Press ""Get Result"" ...", form.Label2.Text);
 			File.WriteAllLines(log, new[] { "Frame  PSNR", "0  40.1020", "           Overall PSNR:    41.2031", "Overall: end" });
 			form.Button9.PerformClick();
 			Assert.Equal(" 41.2031", form.Label2.Text);
