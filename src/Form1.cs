@@ -1,14 +1,4 @@
-#pragma warning disable CS0168
-#pragma warning disable CS0219
-#pragma warning disable CS8073
-#pragma warning disable CS0618
 #pragma warning disable CS0169
-#pragma warning disable CS1591
-#pragma warning disable CS8625
-#pragma warning disable CS8618
-#pragma warning disable CS0414
-#pragma warning disable CS0649
-#pragma warning disable CS8600
 
 using System;
 using System.Collections;
