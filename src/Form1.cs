@@ -1,7 +1,6 @@
 #pragma warning disable CS0169
 
 using System;
-using System.Collections;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
@@ -94,7 +93,6 @@ namespace PF_Comparer
         public Form1()
         {
             Load += new EventHandler(Form1_Load);
-            __ENCList.Add(new WeakReference(this));
             InitializeComponent();
         }
         [System.Diagnostics.DebuggerNonUserCode()]
@@ -774,8 +772,6 @@ namespace PF_Comparer
         internal virtual RadioButton RadioButton2 { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
         internal virtual RadioButton RadioButton1 { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
         internal virtual RadioButton RadioButton3 { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
-
-        private static ArrayList __ENCList = new ArrayList();
 
         /// <summary>
         /// Escapes characters that a batch file would otherwise interpret.

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.CompilerServices;
 using PF_Comparer.My;
@@ -13,11 +12,9 @@ namespace PF_Comparer
 		public Form2()
 		{
 			Load += Form2_Load;
-			__ENCList.Add(new global::System.WeakReference(this));
 			InitializeComponent();
 		}
 
-		private static ArrayList __ENCList = new ArrayList();
 		private void Button3_Click(object sender, EventArgs e)
 		{
 			this.Hide();
