@@ -971,7 +971,7 @@ namespace PF_Comparer
             else
                 filesave = PF_Comparer.My.MyProject.Application.Info.DirectoryPath + @"\PFcompare_logfile.txt";
 
-            textlnge = checked(Strings.Len(filesave) - 4);
+            textlnge = Strings.Len(filesave) - 4;
             filesavecsv = Strings.Left(filesave, textlnge);
             if (CheckBox1.Checked)
                 tra = Conversions.ToInteger(TextBox1.Text);
@@ -1144,12 +1144,12 @@ namespace PF_Comparer
             CheckBox1.Checked = false;
             CheckBox3.Checked = false;
             CheckBox4.Checked = false;
-            TextBox1.Text = Conversions.ToString(0);
-            TextBox2.Text = Conversions.ToString(100);
+            TextBox1.Text = "0";
+            TextBox2.Text = "100";
             ComboBox2.SelectedItem = "1";
             ComboBox1.SelectedItem = "BicubicResize";
-            TextBox3.Text = Conversions.ToString(720);
-            TextBox4.Text = Conversions.ToString(576);
+            TextBox3.Text = "720";
+            TextBox4.Text = "576";
         }
 
         /// <summary>
