@@ -75,7 +75,7 @@ namespace PF_Comparer
         string fileencoded;
         string filesave;
         string filesavecsv;
-        int textlnge;
+        int textlength;
         int realpasses;
         string realresize;
         string realfilter;
@@ -971,8 +971,8 @@ namespace PF_Comparer
             else
                 filesave = PF_Comparer.My.MyProject.Application.Info.DirectoryPath + @"\PFcompare_logfile.txt";
 
-            textlnge = Strings.Len(filesave) - 4;
-            filesavecsv = Strings.Left(filesave, textlnge);
+            textlength = Strings.Len(filesave) - 4;
+            filesavecsv = Strings.Left(filesave, textlength);
             if (CheckBox1.Checked)
                 tra = Conversions.ToInteger(TextBox1.Text);
             else
